@@ -1,0 +1,42 @@
+using Zalvotia.Ics.ComponentTrack.Clients;
+using Microsoft.AspNetCore.Mvc;
+using System;
+using System.Threading.Tasks;
+
+
+
+namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient
+{
+    /// <summary>
+    /// Modal for registering a new tracking client.
+    /// </summary>
+    public class CreateModalModel : ComponentTrackPageModel
+    {
+        [BindProperty]
+        public Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel ViewModel { get; set; }
+
+        private readonly IComponentTrackClientAppService _service;
+
+        public CreateModalModel(IComponentTrackClientAppService service)
+        {
+            _service = service;
+        }
+
+        public virtual async Task OnGetAsync()
+        {
+            // A fresh instance lets the form render the view model's default values on GET.
+            ViewModel = new Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel();
+        }
+
+        public virtual async Task<IActionResult> OnPostAsync()
+        {
+            var dto = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel, Zalvotia.Ics.ComponentTrack.Clients.Dtos.CreateComponentTrackClientDto>(ViewModel);
+
+            // The mapped DTO is passed to the service unchanged.
+            await _service.CreateAsync(dto).ConfigureAwait(false);
+
+            // A 204 response with no body signals success to the modal.
+            return NoContent();
+        }
+    }
+}

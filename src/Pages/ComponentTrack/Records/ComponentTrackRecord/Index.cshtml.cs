@@ -1,0 +1,17 @@
+using System;
+using System.Threading.Tasks;
+
+namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Records.ComponentTrackRecord
+{
+    public class IndexModel : ComponentTrackPageModel
+    {
+        /// <summary>
+        /// Nothing is loaded on the server. The awaited completed task only keeps the async
+        /// signature.
+        /// </summary>
+        public virtual async Task OnGetAsync()
+        {
+            await Task.CompletedTask.ConfigureAwait(false);
+        }
+    }
+}
