@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Xunit;
+
+namespace Zalvotia.Ics.ComponentTrack.Tests;
+
+/// <summary>
+/// The host started through its own Program, on a database file of its own.
+/// </summary>
+public class HostFixture : WebApplicationFactory<Program>
+{
+    protected override void ConfigureWebHost(Microsoft.AspNetCore.Hosting.IWebHostBuilder builder)
+    {
+        builder.UseSetting("ConnectionStrings:Default", $"Data Source={Path.GetTempFileName()}");
+    }
+
+    public async Task<HttpClient> SignInAsync()
+    {
+        var client = CreateClient();
+        (await PostFormAsync(client, "/Account/Login", new())).EnsureSuccessStatusCode();
+        return client;
+    }
+
+    /// <summary>
+    /// Posts a form as a browser does: opens the page first for its antiforgery token.
+    /// </summary>
+    public static async Task<HttpResponseMessage> PostFormAsync(HttpClient client, string url, Dictionary<string, string> fields)
+    {
+        var page = await client.GetStringAsync(url);
+        fields["__RequestVerificationToken"] = Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+        return await client.PostAsync(url, new FormUrlEncodedContent(fields));
+    }
+}
+
+[CollectionDefinition(nameof(HostFixture))]
+public class HostCollection : ICollectionFixture<HostFixture>;
