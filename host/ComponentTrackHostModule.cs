@@ -5,7 +5,7 @@ using Zalvotia.Ics.ComponentTrack.Web;
 
 namespace Zalvotia.Ics.ComponentTrack.Host;
 
-[DependsOn(typeof(ComponentTrackWebModule))]
+[DependsOn(typeof(ComponentTrackWebModule), typeof(ComponentTrackApplicationModule))]
 public class ComponentTrackHostModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)

@@ -34,6 +34,14 @@ public class HostFixture : WebApplicationFactory<Program>
         fields["__RequestVerificationToken"] = Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
         return await client.PostAsync(url, new FormUrlEncodedContent(fields));
     }
+
+    /// <summary>
+    /// The first id in a link or button after the text in a list page.
+    /// </summary>
+    public static string IdAfter(string page, string text)
+    {
+        return Regex.Match(page, Regex.Escape(text) + ".*?Id=([0-9a-f-]{36})", RegexOptions.Singleline).Groups[1].Value;
+    }
 }
 
 [CollectionDefinition(nameof(HostFixture))]

@@ -1,0 +1,25 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp;
+using Volo.Abp.AutoMapper;
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.ComponentTrack;
+
+[DependsOn(typeof(ComponentTrackApplicationContractsModule), typeof(AbpAutoMapperModule))]
+public class ComponentTrackApplicationModule : AbpModule
+{
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        context.Services.AddDbContext<ComponentTrackDbContext>((serviceProvider, options) =>
+            options.UseSqlite(serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
+        Configure<AbpAutoMapperOptions>(options => options.AddMaps<ComponentTrackApplicationModule>());
+    }
+
+    public override void OnApplicationInitialization(ApplicationInitializationContext context)
+    {
+        using var scope = context.ServiceProvider.CreateScope();
+        scope.ServiceProvider.GetRequiredService<ComponentTrackDbContext>().Database.EnsureCreated();
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+
+namespace Zalvotia.Ics.ComponentTrack;
+
+public abstract class ComponentTrackEntity
+{
+    public Guid Id { get; set; }
+}
+
+public class ComponentTrackAreaGroup : ComponentTrackEntity
+{
+    public string Name { get; set; }
+    public string Code { get; set; }
+    public int Index { get; set; }
+    public string Remark { get; set; }
+    public List<double[]> PolygonData { get; set; }
+    public string Color { get; set; }
+}
+
+public class ComponentTrackArea : ComponentTrackEntity
+{
+    public Guid GroupId { get; set; }
+    public ComponentTrackAreaGroup Group { get; set; }
+    public string Name { get; set; }
+    public string Code { get; set; }
+    public int Index { get; set; }
+    public string Remark { get; set; }
+    public List<double[]> PolygonData { get; set; }
+    public string Color { get; set; }
+}
