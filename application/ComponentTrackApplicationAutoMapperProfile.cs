@@ -1,5 +1,8 @@
 using AutoMapper;
+using Zalvotia.Ics.ComponentManagement;
 using Zalvotia.Ics.ComponentTrack.Areas.Dtos;
+using Zalvotia.Ics.ComponentTrack.Clients.Dtos;
+using Zalvotia.Ics.ComponentTrack.Nodes.Dtos;
 
 namespace Zalvotia.Ics.ComponentTrack;
 
@@ -12,5 +15,14 @@ public class ComponentTrackApplicationAutoMapperProfile : Profile
         CreateMap<ComponentTrackArea, ComponentTrackAreaDto>();
         CreateMap<UpdateComponentTrackAreaDto, ComponentTrackArea>();
         CreateMap<CreateComponentTrackAreaDto, ComponentTrackArea>();
+        CreateMap<ComponentTrackClient, ComponentTrackClientDto>();
+        CreateMap<UpdateComponentTrackClientDto, ComponentTrackClient>();
+        CreateMap<CreateComponentTrackClientDto, ComponentTrackClient>();
+        // Name and code come from the component-management module.
+        CreateMap<ComponentTrackNode, ComponentTrackNodeDto>()
+            .ForMember(node => node.ComponentName, options => options.MapFrom((node, _) => ComponentInfoController.Find(node.ComponentId)?.Name))
+            .ForMember(node => node.ComponentCode, options => options.MapFrom((node, _) => ComponentInfoController.Find(node.ComponentId)?.Code));
+        CreateMap<UpdateComponentTrackNodeDto, ComponentTrackNode>();
+        CreateMap<CreateComponentTrackNodeDto, ComponentTrackNode>();
     }
 }

@@ -20,5 +20,7 @@ public class ComponentTrackDbContext(DbContextOptions<ComponentTrackDbContext> o
             points => JsonConvert.DeserializeObject<List<double[]>>(JsonConvert.SerializeObject(points)));
         modelBuilder.Entity<ComponentTrackAreaGroup>().Property(group => group.PolygonData).HasConversion(polygon, comparer);
         modelBuilder.Entity<ComponentTrackArea>().Property(area => area.PolygonData).HasConversion(polygon, comparer);
+        modelBuilder.Entity<ComponentTrackClient>();
+        modelBuilder.Entity<ComponentTrackNode>();
     }
 }

@@ -29,3 +29,20 @@ public class ComponentTrackArea : ComponentTrackEntity
     public List<double[]> PolygonData { get; set; }
     public string Color { get; set; }
 }
+
+public class ComponentTrackClient : ComponentTrackEntity
+{
+    public Guid GroupId { get; set; }
+    public ComponentTrackAreaGroup Group { get; set; }
+    public string Name { get; set; }
+    public string DeviceNo { get; set; }
+    public int Index { get; set; }
+    public string Remark { get; set; }
+}
+
+public class ComponentTrackNode : ComponentTrackEntity
+{
+    public Guid ComponentId { get; set; }
+    public string Code { get; set; }
+    public string Remark { get; set; }
+}

@@ -36,7 +36,7 @@ public class AreaTests(HostFixture host)
 
         var response = await HostFixture.PostFormAsync(client, $"{Groups}/EditModal?Id={id}", new()
         {
-            ["Id"] = id, ["ViewModel.Name"] = name + " north", ["ViewModel.Index"] = "2", ["ViewModel.PolygonData"] = "[[1,2],[3,4]]",
+            ["ViewModel.Name"] = name + " north", ["ViewModel.Index"] = "2", ["ViewModel.PolygonData"] = "[[1,2],[3,4]]",
         });
         Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
         Assert.Contains("value=\"[[1.0,2.0],[3.0,4.0]]\"", await client.GetStringAsync($"{Groups}/EditModal?Id={id}"));
@@ -69,7 +69,7 @@ public class AreaTests(HostFixture host)
         Assert.Contains($"value=\"{group}\" readonly", create);
         var response = await HostFixture.PostFormAsync(client, "/ComponentTrack/Areas/ComponentTrackArea/CreateModal?GroupId=" + groupId, new()
         {
-            ["ViewModel.GroupId"] = groupId, ["ViewModel.Name"] = "Stack 1", ["ViewModel.Index"] = "1", ["ViewModel.Color"] = "red",
+            ["ViewModel.Name"] = "Stack 1", ["ViewModel.Index"] = "1", ["ViewModel.Color"] = "red",
             ["ViewModel.PolygonData"] = "[[120.12,30.22],[120.18,30.22],[120.18,30.28]]",
         });
         Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
@@ -78,7 +78,7 @@ public class AreaTests(HostFixture host)
         var areaId = HostFixture.IdAfter(await client.GetStringAsync(areas), "Stack 1");
         response = await HostFixture.PostFormAsync(client, "/ComponentTrack/Areas/ComponentTrackArea/EditModal?Id=" + areaId, new()
         {
-            ["Id"] = areaId, ["ViewModel.GroupId"] = groupId, ["ViewModel.Name"] = "Stack 2", ["ViewModel.Index"] = "1",
+            ["ViewModel.Name"] = "Stack 2", ["ViewModel.Index"] = "1",
             ["ViewModel.Color"] = "blue", ["ViewModel.PolygonData"] = "[[120.12,30.22],[120.18,30.22],[120.18,30.28]]",
         });
         Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -26,13 +27,23 @@ public class HostFixture : WebApplicationFactory<Program>
     }
 
     /// <summary>
-    /// Posts a form as a browser does: opens the page first for its antiforgery token.
+    /// Posts a form as a browser does: opens the page first and sends its hidden fields, the
+    /// antiforgery token among them, with the given fields.
     /// </summary>
     public static async Task<HttpResponseMessage> PostFormAsync(HttpClient client, string url, Dictionary<string, string> fields)
     {
-        var page = await client.GetStringAsync(url);
-        fields["__RequestVerificationToken"] = Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
-        return await client.PostAsync(url, new FormUrlEncodedContent(fields));
+        var form = new Dictionary<string, string>();
+        foreach (Match input in Regex.Matches(await client.GetStringAsync(url), "<input (?=[^>]*type=\"hidden\")[^>]*?name=\"([^\"]+)\"[^>]*?value=\"([^\"]*)\""))
+        {
+            form[input.Groups[1].Value] = WebUtility.HtmlDecode(input.Groups[2].Value);
+        }
+
+        foreach (var field in fields)
+        {
+            form[field.Key] = field.Value;
+        }
+
+        return await client.PostAsync(url, new FormUrlEncodedContent(form));
     }
 
     /// <summary>

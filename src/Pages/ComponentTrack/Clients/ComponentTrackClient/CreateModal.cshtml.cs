@@ -10,7 +10,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.Component
     /// <summary>
     /// Modal for registering a new tracking client.
     /// </summary>
-    public class CreateModalModel : ComponentTrackPageModel
+    public class CreateModalModel : ComponentTrackAreaGroupPageModel
     {
         [BindProperty]
         public Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel ViewModel { get; set; }
@@ -24,8 +24,9 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.Component
 
         public virtual async Task OnGetAsync()
         {
-            // A fresh instance lets the form render the view model's default values on GET.
-            ViewModel = new Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel();
+            await InitAsync();
+            // A fresh instance in the group that the list page chose.
+            ViewModel = new Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel { GroupId = GroupDto.Id, GroupName = GroupDto.Name };
         }
 
         public virtual async Task<IActionResult> OnPostAsync()
