@@ -3,6 +3,7 @@ using Zalvotia.Ics.ComponentManagement;
 using Zalvotia.Ics.ComponentTrack.Areas.Dtos;
 using Zalvotia.Ics.ComponentTrack.Clients.Dtos;
 using Zalvotia.Ics.ComponentTrack.Nodes.Dtos;
+using Zalvotia.Ics.ComponentTrack.Records.Dtos;
 
 namespace Zalvotia.Ics.ComponentTrack;
 
@@ -24,5 +25,7 @@ public class ComponentTrackApplicationAutoMapperProfile : Profile
             .ForMember(node => node.ComponentCode, options => options.MapFrom((node, _) => ComponentInfoController.Find(node.ComponentId)?.Code));
         CreateMap<UpdateComponentTrackNodeDto, ComponentTrackNode>();
         CreateMap<CreateComponentTrackNodeDto, ComponentTrackNode>();
+        CreateMap<ComponentTrackRecord, ComponentTrackRecordDto>()
+            .ForMember(record => record.ComponentName, options => options.MapFrom((record, _) => ComponentInfoController.Find(record.ComponentId)?.Name));
     }
 }

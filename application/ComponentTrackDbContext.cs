@@ -22,5 +22,6 @@ public class ComponentTrackDbContext(DbContextOptions<ComponentTrackDbContext> o
         modelBuilder.Entity<ComponentTrackArea>().Property(area => area.PolygonData).HasConversion(polygon, comparer);
         modelBuilder.Entity<ComponentTrackClient>();
         modelBuilder.Entity<ComponentTrackNode>();
+        modelBuilder.Entity<ComponentTrackRecord>();
     }
 }

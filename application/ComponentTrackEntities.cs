@@ -46,3 +46,16 @@ public class ComponentTrackNode : ComponentTrackEntity
     public string Code { get; set; }
     public string Remark { get; set; }
 }
+
+public class ComponentTrackRecord : ComponentTrackEntity
+{
+    public Guid ClientId { get; set; }
+    public ComponentTrackClient Client { get; set; }
+    public Guid GroupId { get; set; }
+    public Guid NodeId { get; set; }
+    public ComponentTrackNode Node { get; set; }
+    public Guid ComponentId { get; set; }
+    public double Lng { get; set; }
+    public double Lat { get; set; }
+    public DateTime CreationTime { get; set; }
+}
