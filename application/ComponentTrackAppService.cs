@@ -31,9 +31,9 @@ public abstract class ComponentTrackAppService<TEntity, TDto, TCreate, TUpdate>(
 
     public virtual async Task<TDto> UpdateAsync(Guid id, TUpdate input)
     {
-        mapper.Map(input, await Query.SingleAsync(entity => entity.Id == id));
+        var entity = mapper.Map(input, await Query.SingleAsync(stored => stored.Id == id));
         await dbContext.SaveChangesAsync();
-        return await GetAsync(id);
+        return mapper.Map<TDto>(entity);
     }
 
     protected async Task<List<TDto>> GetListAsync(IQueryable<TEntity> query)
