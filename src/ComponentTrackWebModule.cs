@@ -3,6 +3,7 @@ using EasyAbp.Abp.TagHelperPlus;
 using Zalvotia.Ics.ComponentTrack.Localization;
 using Zalvotia.Ics.ComponentTrack.Web.Menus;
 using Zalvotia.Ics.PrefabricationYard.Web;
+using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc.Localization;
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
@@ -65,7 +66,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web
                 options.AddMaps<ComponentTrackWebModule>(validate: true);
             });
 
-            Configure<Microsoft.AspNetCore.Mvc.RazorPages.RazorPagesOptions>(options =>
+            Configure<RazorPagesOptions>(options =>
             {
             });
         }

@@ -1,4 +1,6 @@
 using Zalvotia.Ics.ComponentTrack.Clients;
+using Zalvotia.Ics.ComponentTrack.Clients.Dtos;
+using Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
@@ -13,7 +15,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.Component
     public class CreateModalModel : ComponentTrackAreaGroupPageModel
     {
         [BindProperty]
-        public Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel ViewModel { get; set; }
+        public CreateComponentTrackClientViewModel ViewModel { get; set; }
 
         private readonly IComponentTrackClientAppService _service;
 
@@ -26,12 +28,12 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.Component
         {
             await InitAsync();
             // A fresh instance in the group that the list page chose.
-            ViewModel = new Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel { GroupId = GroupDto.Id, GroupName = GroupDto.Name };
+            ViewModel = new CreateComponentTrackClientViewModel { GroupId = GroupDto.Id, GroupName = GroupDto.Name };
         }
 
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var dto = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.CreateComponentTrackClientViewModel, Zalvotia.Ics.ComponentTrack.Clients.Dtos.CreateComponentTrackClientDto>(ViewModel);
+            var dto = ObjectMapper.Map<CreateComponentTrackClientViewModel, CreateComponentTrackClientDto>(ViewModel);
 
             // The mapped DTO is passed to the service unchanged.
             await _service.CreateAsync(dto).ConfigureAwait(false);

@@ -1,4 +1,6 @@
 using Zalvotia.Ics.ComponentTrack.Clients;
+using Zalvotia.Ics.ComponentTrack.Clients.Dtos;
+using Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
@@ -18,7 +20,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.Component
         public Guid Id { get; set; }
 
         [BindProperty]
-        public Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.EditComponentTrackClientViewModel ViewModel { get; set; }
+        public EditComponentTrackClientViewModel ViewModel { get; set; }
 
         private readonly IComponentTrackClientAppService _service;
 
@@ -32,12 +34,12 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.Component
             // Loads the client named by the bound Id.
             var dto = await _service.GetAsync(Id).ConfigureAwait(false);
 
-            ViewModel = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Clients.Dtos.ComponentTrackClientDto, Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.EditComponentTrackClientViewModel>(dto);
+            ViewModel = ObjectMapper.Map<ComponentTrackClientDto, EditComponentTrackClientViewModel>(dto);
         }
 
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var dto = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Clients.ComponentTrackClient.ViewModels.EditComponentTrackClientViewModel, Zalvotia.Ics.ComponentTrack.Clients.Dtos.UpdateComponentTrackClientDto>(ViewModel);
+            var dto = ObjectMapper.Map<EditComponentTrackClientViewModel, UpdateComponentTrackClientDto>(ViewModel);
 
             // The update targets the Id posted back with the form, not any value inside ViewModel.
             await _service.UpdateAsync(Id, dto).ConfigureAwait(false);

@@ -1,4 +1,6 @@
 using Zalvotia.Ics.ComponentTrack.Nodes;
+using Zalvotia.Ics.ComponentTrack.Nodes.Dtos;
+using Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
@@ -13,7 +15,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTr
     public class CreateModalModel : ComponentTrackPageModel
     {
         [BindProperty]
-        public Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels.CreateComponentTrackNodeViewModel ViewModel { get; set; }
+        public CreateComponentTrackNodeViewModel ViewModel { get; set; }
 
         private readonly IComponentTrackNodeAppService _service;
 
@@ -24,7 +26,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTr
 
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var dto = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels.CreateComponentTrackNodeViewModel, Zalvotia.Ics.ComponentTrack.Nodes.Dtos.CreateComponentTrackNodeDto>(ViewModel);
+            var dto = ObjectMapper.Map<CreateComponentTrackNodeViewModel, CreateComponentTrackNodeDto>(ViewModel);
 
             // ComponentId comes from the selector and is marked [Required].
             await _service.CreateAsync(dto).ConfigureAwait(false);

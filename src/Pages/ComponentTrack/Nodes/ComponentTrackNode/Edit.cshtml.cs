@@ -1,4 +1,6 @@
 using Zalvotia.Ics.ComponentTrack.Nodes;
+using Zalvotia.Ics.ComponentTrack.Nodes.Dtos;
+using Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
@@ -18,7 +20,7 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTr
         public Guid Id { get; set; }
 
         [BindProperty]
-        public Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels.EditComponentTrackNodeViewModel ViewModel { get; set; }
+        public EditComponentTrackNodeViewModel ViewModel { get; set; }
 
         private readonly IComponentTrackNodeAppService _service;
 
@@ -33,14 +35,14 @@ namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTr
 
             // The edit view model has no ComponentId, so this form cannot change the node's
             // component.
-            ViewModel = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Nodes.Dtos.ComponentTrackNodeDto, Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels.EditComponentTrackNodeViewModel>(dto);
+            ViewModel = ObjectMapper.Map<ComponentTrackNodeDto, EditComponentTrackNodeViewModel>(dto);
         }
 
         public virtual async Task<IActionResult> OnPostAsync()
         {
             // Only Code and Remark are edited here. ComponentName and ComponentCode are shown
             // read-only.
-            var dto = ObjectMapper.Map<Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack.Nodes.ComponentTrackNode.ViewModels.EditComponentTrackNodeViewModel, Zalvotia.Ics.ComponentTrack.Nodes.Dtos.UpdateComponentTrackNodeDto>(ViewModel);
+            var dto = ObjectMapper.Map<EditComponentTrackNodeViewModel, UpdateComponentTrackNodeDto>(ViewModel);
 
             await _service.UpdateAsync(Id, dto).ConfigureAwait(false);
 
