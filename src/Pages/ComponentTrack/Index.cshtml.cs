@@ -3,7 +3,7 @@ using Microsoft.AspNetCore.Mvc.RazorPages;
 namespace Zalvotia.Ics.ComponentTrack.Web.Pages.ComponentTrack
 {
     /// <summary>
-    /// Landing page of the module; its base class ComponentTrackPageModel is not shown.
+    /// Landing page of the module.
     /// </summary>
     public class IndexModel : ComponentTrackPageModel
     {
